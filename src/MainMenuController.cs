@@ -74,7 +74,7 @@ public class MainMenuController : MonoBehaviour {
 
         TopBarButtons[0].SetActive(true);
         // Top bar buttons appear one by one, 0.15 s apart: index 0 at once, then 1 at 0.15 s, up
-        // to 4 at 0.6 s.
+        // to 5 at 0.75 s.
         Invoke("Second", 0.15f);
 
     }
@@ -193,6 +193,7 @@ public class MainMenuController : MonoBehaviour {
     void Five()
     {
         TopBarButtons[4].SetActive(true);
+        Invoke("Six", 0.15f);
 }
     void Six()
     {
