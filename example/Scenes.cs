@@ -9,6 +9,7 @@ public static class Scenes
     public static void Register()
     {
         Engine.Register("Layout", Layout);
+        Engine.Register("1", Gameplay);
     }
 
     /// <summary>The main menu: six panels, the top bar and hints, the story screen and the gun store.</summary>
@@ -45,6 +46,52 @@ public static class Scenes
         shop.SequencePanel = Obj("SequencePanel", menu.Store, false);
         Obj("Parjd", menu.Store).transform.position = new Vector3(0, 2, 0);
         shop.MissionPanel = Obj("MissionPanel", canvas, false);
+    }
+
+    /// <summary>Gameplay: the missions, the player with its guns, the zombie spawner, the rescue and the
+    /// success and fail panels.</summary>
+    static void Gameplay()
+    {
+        var game = Obj("GameManger").AddComponent<GameManger>();
+        game.Missions = Many("Mission", 1, 10, null, false);
+        game.QuickPlay = Obj("QuickPlay", null, false);
+
+        var level = Obj("LevelManger").AddComponent<LevelManger>();
+        level.Missions = Many("Area", 0, 10, null, false);
+        level.PlayerPosition = Many("PlayerPosition", 0, 10, null, true);
+        for (var n = 0; n < 10; n++)
+            level.PlayerPosition[n].transform.position = new Vector3(10 * n, 0, 0);
+        var player = Obj("Player", null, true, "Player");
+        player.AddComponent<Collider>();
+        player.AddComponent<GunsHandle>().Guns = Many("Gun", 0, 8, player, false);
+
+        var zombies = Obj("Zombies").AddComponent<Instantiate_Zombies>();
+        zombies.Instantiate_Time = 1;
+        var deadSound = Prefab("ZombieDeadSound");
+        zombies.Zombies_Character = Enumerable.Range(1, 10).Select(n => Zombie("Zombie" + n, deadSound)).ToArray();
+        zombies.Zombies_Random_Position = Many("SpawnPoint", 0, 10, null, true);
+        for (var n = 0; n < 10; n++)
+            zombies.Zombies_Random_Position[n].transform.position = new Vector3(0, 0, 10 * n);
+
+        var girl = Obj("Girl-Mission1").AddComponent<MissionFail>();
+        girl.transform.position = new Vector3(5, 0, 20);
+        girl.MissionPanel = Obj("FailPanel", null, false);
+        girl.DeathSound = Prefab("DeathSound");
+        girl.RecieveDamge = Prefab("DamageEffect");
+        girl.MissionSuccessPanel = Obj("SuccessPanel", null, false);
+        girl.MissionSuccessPanel.AddComponent<Game_Succssess_Manger>();
+        Obj("uh60-off").AddComponent<Collider>();
+        Obj("Inven", null, true, "Inven");
+    }
+
+    static GameObject Zombie(string name, GameObject deadSound)
+    {
+        var zombie = Prefab(name);
+        zombie.tag = "Enemy";
+        var hud = zombie.AddComponent<HideHudSytem>();
+        hud.HudManger = Obj("Hud", zombie);
+        hud.zombie_dead_sound = deadSound;
+        return zombie;
     }
 
     static GameObject Obj(string name, GameObject parent = null, bool active = true, string tag = "Untagged")
