@@ -10,6 +10,7 @@ public static class Scenes
     {
         Engine.Register("Layout", Layout);
         Engine.Register("1", Gameplay);
+        Engine.Register("Gui", Gui);
     }
 
     /// <summary>The main menu: six panels, the top bar and hints, the story screen and the gun store.</summary>
@@ -82,6 +83,16 @@ public static class Scenes
         girl.MissionSuccessPanel.AddComponent<Game_Succssess_Manger>();
         Obj("uh60-off").AddComponent<Collider>();
         Obj("Inven", null, true, "Inven");
+    }
+
+    /// <summary>The two Instant GUI controls: a gauge with its fill element, and a button that shows a panel.</summary>
+    static void Gui()
+    {
+        var gauge = Obj("Gauge").AddComponent<InstantGuiGauge>();
+        (gauge.min, gauge.max, gauge.value, gauge.align) = (0, 100, 25, InstantGuiGaugeAlign.left);
+        gauge.gauge = Obj("GaugeFill", gauge.gameObject).AddComponent<InstantGuiElement>();
+        var button = Obj("Button").AddComponent<InstantGuiButton>();
+        button.onPressed = new InstantGuiActivator { target = Obj("Panel", null, false) };
     }
 
     static GameObject Zombie(string name, GameObject deadSound)

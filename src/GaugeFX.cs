@@ -17,7 +17,7 @@ public class InstantGuiGauge : InstantGuiElement
   public InstantGuiGaugeAlign align;
   /// <summary>
   /// Only the edge named by align follows value. The other edges stay at 0 or 100 percent. Example:
-  /// value 50, min 0, max 200, align left gives right = 25.
+  /// value 150, min 100, max 200, align left gives right = 50.
   /// </summary>
   public override void Align()
   {
@@ -25,25 +25,25 @@ public class InstantGuiGauge : InstantGuiElement
 
     if (gauge != null)
     {
-      // value is divided by the range without subtracting min first. The cast to int drops the
-      // fraction, so 24.9 percent becomes 24.
+      // value less min is divided by the range. The cast to int drops the fraction, so 24.9
+      // percent becomes 24.
       if (align == InstantGuiGaugeAlign.right)
-        gauge.relative.left = (int)(value / (max - min) * 100);
+        gauge.relative.left = (int)((value - min) / (max - min) * 100);
       else
         gauge.relative.left = 0;
 
       if (align == InstantGuiGaugeAlign.left)
-        gauge.relative.right = (int)(value / (max - min) * 100);
+        gauge.relative.right = (int)((value - min) / (max - min) * 100);
       else
         gauge.relative.right = 100;
 
       if (align == InstantGuiGaugeAlign.top)
-        gauge.relative.bottom = (int)(value / (max - min) * 100);
+        gauge.relative.bottom = (int)((value - min) / (max - min) * 100);
       else
         gauge.relative.bottom = 100;
 
       if (align == InstantGuiGaugeAlign.bottom)
-        gauge.relative.top = (int)(value / (max - min) * 100);
+        gauge.relative.top = (int)((value - min) / (max - min) * 100);
       else
         gauge.relative.top = 0;
     }
