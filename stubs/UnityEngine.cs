@@ -204,9 +204,8 @@ namespace UnityEngine
             building = true;
             scenes[scene]();
             building = false;
-            foreach (var gameObject in Active().ToList())
-                foreach (var component in gameObject.components.ToList())
-                    Call(component, "OnEnable");
+            foreach (var root in roots.Where(r => !r.isPrefab && r.activeSelf).ToList())
+                Enable(root);
         }
 
         public static void Run(double seconds)
