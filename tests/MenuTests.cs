@@ -50,6 +50,13 @@ public class MenuTests : Play
     }
 
     [Fact]
+    public void StoreButtonPlaysThePlayMenusExitAnimation()
+    {
+        Run("Layout", "StoreBtn");
+        Assert.True(GameObject.Find("PlayMenu").GetComponent<Animator>().GetBool("Inv"));
+    }
+
+    [Fact]
     public void PlainPanelsSwapAtOnce()
     {
         Run("Layout", "OptionBtn");
