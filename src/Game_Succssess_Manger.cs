@@ -11,8 +11,8 @@ public class Game_Succssess_Manger : MonoBehaviour {
 
         // The object tagged "Inven" must exist. Destroy is called on it without a null check.
         AdController._AdController.ShowADChangeScene();
-       GameObject Instraction=GameObject.FindWithTag("Inven");
-       Destroy(Instraction.gameObject);
+       GameObject Inven=GameObject.FindWithTag("Inven");
+       Destroy(Inven.gameObject);
         // Adds a flat 500 to Money per success, e.g. 1200 becomes 1700.
         PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money")+500);
 
