@@ -100,7 +100,7 @@ public class MainMenuController : MonoBehaviour {
         Invoke("PlayAnim",0.5f);
     }
 
-    void StroyAnim()
+    void StoryAnim()
     {
         PlayMenu.SetActive(false);
         StroyMode.SetActive(true);
@@ -115,7 +115,7 @@ public class MainMenuController : MonoBehaviour {
     {
         Instantiate(SoundClick, transform.position, Quaternion.identity);
      PlayMenu.GetComponent<Animator>().SetBool("Fwd", false);PlayMenu.GetComponent<Animator>().SetBool("Inv", true);
-     Invoke("StroyAnim", 0.5f);
+     Invoke("StoryAnim", 0.5f);
      
     }
     void StoreFunc()
