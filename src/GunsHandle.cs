@@ -12,35 +12,35 @@ public GameObject[] Guns;
     {
 		if(PlayerPrefs.GetInt("UseGun")==0)
        {
-        { Guns[0].SetActive(true);}
+        Guns[0].SetActive(true);
        }
 	   else if(PlayerPrefs.GetInt("UseGun")==1)
        {
-        { Guns[1].SetActive(true);}
+        Guns[1].SetActive(true);
        }
 	   else if(PlayerPrefs.GetInt("UseGun")==2)
        {
-        { Guns[2].SetActive(true);}
+        Guns[2].SetActive(true);
        }
 	   else if(PlayerPrefs.GetInt("UseGun")==3)
        {
-        { Guns[3].SetActive(true);}
+        Guns[3].SetActive(true);
        }
 	   else if(PlayerPrefs.GetInt("UseGun")==4)
        {
-        { Guns[4].SetActive(true);}
+        Guns[4].SetActive(true);
        }
 	    else if(PlayerPrefs.GetInt("UseGun")==5)
        {
-        { Guns[5].SetActive(true);}
+        Guns[5].SetActive(true);
        }
 	    else if(PlayerPrefs.GetInt("UseGun")==6)
        {
-        { Guns[6].SetActive(true);}
+        Guns[6].SetActive(true);
        }
 	    else if(PlayerPrefs.GetInt("UseGun")==7)
        {
-        { Guns[7].SetActive(true);}
+        Guns[7].SetActive(true);
        }
     }
     void Update()
