@@ -39,10 +39,9 @@ public class Instantiate_Zombies : MonoBehaviour {
         if (Zombies_Count<6)
         {
 
-            int Zombies_Number;
             // The value is an int from 0 to 9, so 0 spawns nothing: a 1 in 10 chance per tick.
             // Values 1 to 9 use index value - 1, so both arrays need at least 9 entries.
-            Zombies_Number = Random.Range(0, 10);
+            int Zombies_Number = Random.Range(0, 10);
             if (Zombies_Number == 1)
             {
 
